@@ -98,9 +98,9 @@ public class MyAdsHandler
 
 		// On the fifth video counter becomes 5 rather than 0, so after the reset below the
 		// remaining count shows a full cycle again. After the third video it is 5 - 3 = 2.
-		if (PlayerPrefs.GetInt("WatchVideoCounter") == 5)
+		if (PlayerPrefs.GetInt("WatchVideoCounter") == numberofWatchVideo)
 		{
-			counter = 5;
+			counter = numberofWatchVideo;
 
 		}
 
